@@ -1,0 +1,4 @@
+public class AppodealAdsManager
+{
+    public static bool canShowRewardAd;
+}
