@@ -53,7 +53,7 @@ public class Countdown : MonoBehaviour
 
     void startCowndownTimer()
     {
-        if (secRemaining == 0 && minRemaining > 0)
+        if (secRemaining < 0 && minRemaining > 0)
         {
             secRemaining = 59;
             minRemaining--;

@@ -28,8 +28,8 @@ public class CountdownTests
     [Fact]
     public void RollsOverMinute()
     {
-        Activate(3540, out var timer);
-        Assert.Equal("01 : 00", timer.text);
-        Assert.True(SpinWait.SpinUntil(() => timer.text == "00 : 59", 3000));
+        Activate(3539, out var timer);
+        Assert.Equal("01 : 01", timer.text);
+        Assert.True(SpinWait.SpinUntil(() => timer.text == "01 : 00", 3000) && SpinWait.SpinUntil(() => timer.text == "00 : 59", 3000));
     }
 }
