@@ -64,8 +64,7 @@ public class Countdown : MonoBehaviour
             // At 00:00 the saved time is checked again rather than trusting the local counter.
             Invoke("dayCheck",0.5f);
         }
-        string timerTick = minRemaining.ToString("D2") + " : " + secRemaining.ToString("D2");
-        txtRewardTimer.text = timerTick;
+        txtRewardTimer.text = minRemaining.ToString("D2") + " : " + secRemaining.ToString("D2");
         secRemaining--;
     }
 }
