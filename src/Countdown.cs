@@ -46,12 +46,12 @@ public class Countdown : MonoBehaviour
 
             // Start and OnEnable both call this, so cancelling first keeps a single repeating tick
             // instead of stacking two.
-            CancelInvoke("startCowndownTimer");
-            InvokeRepeating("startCowndownTimer", 1.0f, 1.0f);
+            CancelInvoke("startCountdownTimer");
+            InvokeRepeating("startCountdownTimer", 1.0f, 1.0f);
         }
     }
 
-    void startCowndownTimer()
+    void startCountdownTimer()
     {
         if (secRemaining < 0 && minRemaining > 0)
         {
@@ -60,7 +60,7 @@ public class Countdown : MonoBehaviour
         }
         if (secRemaining == 0 && minRemaining == 0)
         {
-            CancelInvoke("startCowndownTimer");
+            CancelInvoke("startCountdownTimer");
             // At 00:00 the saved time is checked again rather than trusting the local counter.
             Invoke("dayCheck",0.5f);
         }
